@@ -179,6 +179,12 @@ namespace IterateFolder {
                 return;
             } 
             
+            if (txtSaveName.Text == string.Empty || txtSaveName.Text == strSaveNameText)
+            {
+                MessageBox.Show("No save name chosen, go back and enter one!", "Error: No Save Name chosen!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             // A missing save folder is created before the file is written into it.
             if (!Directory.Exists(txtSaveLoc.Text)) {
                 try {
@@ -191,12 +197,6 @@ namespace IterateFolder {
             } 
             
             else {
-                if (txtSaveName.Text == string.Empty || txtSaveName.Text == strSaveNameText)
-                {
-                    MessageBox.Show("No save name chosen, go back and enter one!", "Error: No Save Name chosen!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
-                }
-
                 createFile();
             }
         }

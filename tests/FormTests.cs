@@ -174,6 +174,8 @@ namespace IterateFolder.Tests {
             Type("txtDirectory", root);
             Type("txtSaveName", "");
             Assert.Equal("Error: No Save Name chosen!", Click("btnGenerate"));
+            Type("txtSaveLoc", missing);
+            Assert.Equal("Error: No Save Name chosen!", Click("btnGenerate"));
             Assert.Empty(Directory.GetFileSystemEntries(root));
         }
     }
