@@ -76,6 +76,16 @@ namespace IterateFolder.Tests {
             Assert.Equal(color, Box(name).ForeColor);
         }
 
+        /// <summary>
+        /// Entering the box clears its placeholder; leaving it empty brings the placeholder back.
+        /// </summary>
+        private void AssertPlaceholderClearedAndBack(string box, string placeholder) {
+            form.ActiveControl = Box(box);
+            AssertBox(box, "", Color.Black);
+            form.ActiveControl = form.Controls["btnBrowseDir"];
+            AssertBox(box, placeholder, Color.Red);
+        }
+
         [Fact]
         public void Start_ShowsRedPlaceholdersWithGenerateDisabled() {
             AssertBox("txtDirectory", "Please Choose a Directory...", Color.Red);
@@ -104,10 +114,7 @@ namespace IterateFolder.Tests {
 
         [Fact]
         public void TypeFolders_GenerateEnabledOnlyWhenBothHoldAPath() {
-            form.ActiveControl = Box("txtDirectory");
-            AssertBox("txtDirectory", "", Color.Black);
-            form.ActiveControl = form.Controls["btnBrowseDir"];
-            AssertBox("txtDirectory", "Please Choose a Directory...", Color.Red);
+            AssertPlaceholderClearedAndBack("txtDirectory", "Please Choose a Directory...");
 
             Type("txtDirectory", root);
             Assert.False(form.Controls["btnGenerate"].Enabled);
@@ -122,10 +129,7 @@ namespace IterateFolder.Tests {
 
         [Fact]
         public void NameFile_PlaceholderComesBackAndTxtIsAppendedOnce() {
-            form.ActiveControl = Box("txtSaveName");
-            AssertBox("txtSaveName", "", Color.Black);
-            form.ActiveControl = form.Controls["btnBrowseDir"];
-            AssertBox("txtSaveName", "Please Choose a File Name to Save As...", Color.Red);
+            AssertPlaceholderClearedAndBack("txtSaveName", "Please Choose a File Name to Save As...");
 
             Type("txtSaveName", "list");
             AssertBox("txtSaveName", "list.txt", Color.Black);
