@@ -109,7 +109,7 @@ namespace IterateFolder {
                     twSave.Close();
                 }
             }
-            catch (IOException e) {
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException) {
                 MessageBox.Show("Error:" + e, "Unexpected Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             } 
         }
@@ -191,7 +191,7 @@ namespace IterateFolder {
                     Directory.CreateDirectory(txtSaveLoc.Text);
                     createFile();
                 }
-                catch (DirectoryNotFoundException dir) {
+                catch (Exception dir) when (dir is IOException || dir is UnauthorizedAccessException) {
                     MessageBox.Show("Location: '" + dir + "' is not a valid", "Error: Invalid Save Location", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             } 

@@ -181,6 +181,13 @@ namespace IterateFolder.Tests {
             Type("txtSaveLoc", missing);
             Assert.Equal("Error: No Save Name chosen!", Click("btnGenerate"));
             Assert.Empty(Directory.GetFileSystemEntries(root));
+
+            File.WriteAllText(missing, "x");
+            Type("txtSaveName", "list");
+            Assert.Equal("Error: Invalid Save Location", Click("btnGenerate"));
+            Directory.CreateDirectory(Path.Combine(root, "list.txt"));
+            Type("txtSaveLoc", root);
+            Assert.Equal("Unexpected Error", Click("btnGenerate"));
         }
     }
 }
