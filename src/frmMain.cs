@@ -62,8 +62,7 @@ namespace IterateFolder {
         }
 
         private void OpenBrowserDialog(TextBox textBox, string defaultText) {
-            DialogResult DlgRslt = fdrBrowser.ShowDialog();
-            if (DlgRslt == DialogResult.OK) {
+            if (fdrBrowser.ShowDialog() == DialogResult.OK) {
                 string path = fdrBrowser.SelectedPath;
                 if (path != string.Empty) {
                     textBox.ForeColor = Color.Black;
