@@ -99,10 +99,10 @@ namespace IterateFolder {
                     strFileContents += file.Name.Substring(0, index) + Environment.NewLine;
                 }
 
-                string strSavePathLoc = System.IO.Path.Combine(txtSaveLoc.Text, txtSaveName.Text);
+                string strSavePathLoc = Path.Combine(txtSaveLoc.Text, txtSaveName.Text);
                 using (TextWriter twSave = new StreamWriter(strSavePathLoc)) {
-                    if (!System.IO.File.Exists(strSavePathLoc)) {
-                        System.IO.File.Create(strSavePathLoc);
+                    if (!File.Exists(strSavePathLoc)) {
+                        File.Create(strSavePathLoc);
                     }
                     twSave.Write(strFileContents);
                     twSave.Close();
