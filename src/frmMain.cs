@@ -27,10 +27,10 @@ namespace IterateFolder {
         private void CheckTextBoxes() {
             // Only the directory and save-location boxes enable the button. The save name is
             // checked when the button is clicked.
-            bool dir = txtDirectory.Text == string.Empty || txtSaveLoc.Text == string.Empty ||
-                       txtDirectory.Text == strDirectoryText || txtSaveLoc.Text == strSaveLocText;
+            bool folderMissing = txtDirectory.Text == string.Empty || txtSaveLoc.Text == string.Empty ||
+                                 txtDirectory.Text == strDirectoryText || txtSaveLoc.Text == strSaveLocText;
 
-            if (dir) {
+            if (folderMissing) {
                 btnGenerate.Enabled = false;
             } else {
                 btnGenerate.Enabled = true;
@@ -190,8 +190,8 @@ namespace IterateFolder {
                     Directory.CreateDirectory(txtSaveLoc.Text);
                     createFile();
                 }
-                catch (Exception dir) when (dir is IOException || dir is UnauthorizedAccessException) {
-                    MessageBox.Show("Location: '" + dir + "' is not a valid", "Error: Invalid Save Location", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException) {
+                    MessageBox.Show("Location: '" + ex + "' is not a valid", "Error: Invalid Save Location", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             } 
             
